@@ -31,9 +31,7 @@ namespace Component.Core
 
         public Task<bool> ContainsConfiguration<T>(ConfigurationKey<T> key)
         {
-            // Only top-level children are checked, and string Equals compares ordinally and
-            // case-sensitively, so nested or differently cased keys report false.
-            return Task.FromResult<bool>(_configuration.GetChildren().Any(item => item.Key.Equals(key.Id)));
+            return Task.FromResult<bool>(_configuration.GetSection(key.Id).Exists());
         }
 
         public Task<bool> DeleteConfiguration<T>(ConfigurationKey<T> key)

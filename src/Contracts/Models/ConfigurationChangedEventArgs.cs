@@ -1,0 +1,6 @@
+namespace Component.Contracts.Models
+{
+    public class ConfigurationChangedEventArgs : System.EventArgs
+    {
+    }
+}
